@@ -40,6 +40,95 @@ namespace ColonYen {
       #endregion
    } // Error
 
+   public class Form1 : Form {
+      #region "Fields and constants"
+      private const int COMPLETED=0;
+      private const int NOT_COMPLETED=1;
+      private const string COLON_YEN="ColonYen";
+
+      private System.ComponentModel.IContainer components=null;
+      private bool where_open=false;
+      private string[] options;
+      #endregion
+
+      #region "Designer-generated code"
+      /// <summary>
+      /// Clean up any resources being used.
+      /// </summary>
+      protected override void Dispose(bool disposing) {
+         if (disposing && (components != null)) {
+            components.Dispose();
+         }
+         base.Dispose(disposing);
+      } // Dispose for Form1
+
+      private void InitializeComponent() {
+         SuspendLayout();
+         // 
+         // Form1
+         // 
+         AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+         AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+         ClientSize=new System.Drawing.Size(300, 200);
+         Name="Form1";
+         Text=COLON_YEN;
+         Load+=new EventHandler(Form1_Load);
+         ResumeLayout(false);
+      } // InitializeComponent for Form1
+      #endregion
+
+      #region "Interface"
+      public Form1(string[] o) {
+         InitializeComponent();
+         options=o;
+      } // constructor
+
+      private void Form1_Load(object sender, EventArgs e) {
+         foreach (string option in options) {
+            Numbered numbered=new Numbered(option);
+            switch (numbered.parameter()) {
+               case "-c": // Move the ColonYen window to Corner-N.
+                  corner(numbered.number());
+                  break;
+               case "-w": // Show where the cursor is.
+                  Where where=new Where();
+                  where.info(this, Screen.PrimaryScreen.Bounds.Height-Screen.PrimaryScreen.WorkingArea.Height);
+                  where.Show();
+                  negateWhere();
+                  break;
+            }
+         } // options
+      } // Form1_Load
+
+      private void corner(int n) {
+         Rectangle area=Screen.PrimaryScreen.WorkingArea;
+         switch (n) {
+            case 1:
+               Location=new Point(area.Left, area.Top);
+               break;
+            case 2:
+               Location=new Point(area.Right-Width, area.Top);
+               break;
+            case 3:
+               Location=new Point(area.Right-Width, area.Bottom-Height);
+               break;
+            case 4:
+               Location=new Point(area.Left, area.Bottom-Height);
+               break;
+         }
+      } // corner
+
+      public void negateWhere() {
+         where_open=!where_open;
+      } // negateWhere
+
+      public void ending(bool completed) {
+         Environment.ExitCode=completed ? COMPLETED : NOT_COMPLETED;
+         Application.Exit();
+      } // ending
+      #endregion
+   } // Form1
+
    public class Where : Form {
       #region "Fields and constants"
       // Boolean constants
@@ -326,10 +415,10 @@ namespace ColonYen {
       /// </summary>
       [STAThread]
       static void Main() {
-         command_line_info();
+         string[] options=command_line_info();
          Application.EnableVisualStyles();
          Application.SetCompatibleTextRenderingDefault(false);
-         Application.Run(new Form1());
+         Application.Run(new Form1(options));
       } // Main
 
       public static string[] command_line_info() {
