@@ -337,7 +337,7 @@ namespace ColonYen {
          try {
             result=Convert.ToInt32(s);
          }
-         catch (FormatException e) {
+         catch (Exception e) when (e is FormatException || e is OverflowException) {
             StreamWriter sw=File.CreateText(ERROR_TEXT);
             sw.WriteLine(e.ToString());
             sw.Close();
@@ -362,6 +362,9 @@ namespace ColonYen {
 
       #region "Interface"
       public bool trimmed_sequence() {
+         if (f.Length < TRIMMING) {
+            return trimmed;
+         }
          trimmed_sequence_length=f.Length-TRIMMING;
          pt=f.Substring(0, trimmed_sequence_length);
          trimmed=true;
@@ -560,6 +563,9 @@ namespace ColonYen {
                File.Copy("C:\\ColonYen\\ColonYen\\Resources\\layout.bmp","C:\\ColonYen\\layout.bmp");
             }
             catch (System.IO.DirectoryNotFoundException f) {
+               Error.handler(f.ToString());
+            }
+            catch (FileNotFoundException f) {
                Error.handler(f.ToString());
             }
          }

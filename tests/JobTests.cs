@@ -26,6 +26,10 @@ namespace ColonYen {
          File.WriteAllText("C:/ColonYen/ColonYen.txt", "edited");
          Program.command_line_info();
          Assert.Equal("edited", File.ReadAllText("C:/ColonYen/ColonYen.txt"));
+
+         Directory.CreateDirectory("C:/ColonYen/ColonYen/Resources"); // with no layout.bmp in it
+         Program.command_line_info();
+         Assert.Contains("FileNotFoundException", File.ReadAllText("error.txt"));
       } // start_makes_missing_first_run_files_and_keeps_existing_ones
 
       [Fact]
