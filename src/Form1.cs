@@ -144,7 +144,7 @@ namespace ColonYen {
 
       private System.ComponentModel.IContainer components=null;
       private Form1 form1;
-      private int TASK_BAR_HEIGHT;
+      private int task_bar_height;
       private White background;
       #endregion
 
@@ -192,7 +192,7 @@ namespace ColonYen {
          form1=f;
          form1.ShowIcon=false;
          form1.Text=EMPTY;
-         TASK_BAR_HEIGHT=t;
+         task_bar_height=t;
       } // info
       #endregion
 
@@ -202,7 +202,7 @@ namespace ColonYen {
       } // constructor
 
       private void Where_Load(object sender, EventArgs e) {
-         int extra_height=-TASK_BAR_HEIGHT;
+         int extra_height=-task_bar_height;
          int height, width;
          Rectangle rectangle=Screen.PrimaryScreen.Bounds;
          height=rectangle.Height+extra_height;
