@@ -202,10 +202,9 @@ namespace ColonYen {
       } // constructor
 
       private void Where_Load(object sender, EventArgs e) {
-         int extra_height=-task_bar_height;
          int height, width;
          Rectangle rectangle=Screen.PrimaryScreen.Bounds;
-         height=rectangle.Height+extra_height;
+         height=rectangle.Height-task_bar_height;
          width=Screen.PrimaryScreen.Bounds.Width;
 
          background=new White();
