@@ -561,10 +561,7 @@ namespace ColonYen {
             try {
                File.Copy("C:\\ColonYen\\ColonYen\\Resources\\layout.bmp","C:\\ColonYen\\layout.bmp");
             }
-            catch (System.IO.DirectoryNotFoundException f) {
-               Error.handler(f.ToString());
-            }
-            catch (FileNotFoundException f) {
+            catch (IOException f) when (f is DirectoryNotFoundException || f is FileNotFoundException) {
                Error.handler(f.ToString());
             }
          }
